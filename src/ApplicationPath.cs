@@ -1,0 +1,6 @@
+namespace ZalleDor
+{
+    public static class ApplicationPath
+    {
+    }
+}
