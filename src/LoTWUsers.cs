@@ -56,9 +56,9 @@ namespace ZalleDor
 
                     }
                 }
-                catch (Exception farticus)
+                catch (Exception ex)
                 {
-                    MessageBox.Show(farticus.Message, "Error Opening Watch List", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(ex.Message, "Error Opening Watch List", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
 
             }
