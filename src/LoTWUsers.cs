@@ -44,8 +44,7 @@ namespace ZalleDor
                         foreach (string Record in ReadAsciiFile(_filepath, true))
                         {
                             VariablesWatchListRecords Watchlist = new VariablesWatchListRecords();
-                            List<string> Fields = new List<string>();
-                            Fields = ParseCommaDelimitedData(Record);
+                            List<string> Fields = ParseCommaDelimitedData(Record);
                             // Each line needs at least two comma-separated fields; a shorter line
                             // throws, and the catch below stops loading at that line, keeping the
                             // records added before it.
