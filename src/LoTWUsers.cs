@@ -43,14 +43,14 @@ namespace ZalleDor
                         {
                         foreach (string Record in ReadAsciiFile(_filepath, true))
                         {
-                            VariablesWatchListRecords Watchlist = new VariablesWatchListRecords();
+                            VariablesWatchListRecords Entry = new VariablesWatchListRecords();
                             List<string> Fields = ParseCommaDelimitedData(Record);
                             // Each line needs at least two comma-separated fields; a shorter line
                             // throws, and the catch below stops loading at that line, keeping the
                             // records added before it.
-                            Watchlist.Call = Fields[0];
-                            Watchlist.Description = Fields[1];
-                            WatchListRecords.WatchlistRecords.Add(Watchlist);
+                            Entry.Call = Fields[0];
+                            Entry.Description = Fields[1];
+                            WatchListRecords.WatchlistRecords.Add(Entry);
                         }
 
                     }
