@@ -72,7 +72,7 @@ namespace ZalleDor
                 }
                 );
 
-                if ((RecordFound != null))
+                if (RecordFound != null)
                     return RecordFound.Description;
 
                 // An empty string means the call is not on the list.
@@ -89,7 +89,7 @@ namespace ZalleDor
                         }
                     );
 
-                    if ((RecordFound != null))
+                    if (RecordFound != null)
                         return true;
 
                     return false;
